@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Content.PM;
 using Android.Gms.Ads;
 using Android.Text;
-using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
