@@ -476,6 +476,7 @@ namespace CalcoloInflazione
                 if (resultValue != 0)
                 {
                     equ.PerformClick();
+                    resultValue = Decimal.Parse((txt_Current.Text == "" ? "0" : txt_Current.Text));
                     operationPerformed = "/";
                     isOperationPerformed = true;
                 }
@@ -493,6 +494,7 @@ namespace CalcoloInflazione
                 if (resultValue != 0)
                 {
                     equ.PerformClick();
+                    resultValue = Decimal.Parse((txt_Current.Text == "" ? "0" : txt_Current.Text));
                     operationPerformed = "*";
                     isOperationPerformed = true;
                 }
@@ -511,6 +513,7 @@ namespace CalcoloInflazione
                 if (resultValue != 0)
                 {
                     equ.PerformClick();
+                    resultValue = Decimal.Parse((txt_Current.Text == "" ? "0" : txt_Current.Text));
                     operationPerformed = "+";
                     isOperationPerformed = true;
                 }
@@ -529,6 +532,7 @@ namespace CalcoloInflazione
                 if (resultValue != 0)
                 {
                     equ.PerformClick();
+                    resultValue = Decimal.Parse((txt_Current.Text == "" ? "0" : txt_Current.Text));
                     operationPerformed = "-";
                     isOperationPerformed = true;
                 }
