@@ -88,6 +88,7 @@ namespace CalcoloInflazione.Tests
             Assert.Equal("", Text("txt_importoFinale"));
 
             Keys("2");
+            Assert.Equal("1.218,99 €", Text("txt_importoFinale"));
             Instrumentation.Select("spn_annoIniziale", 11);
             Assert.Equal("", Text("txt_importoFinale"));
 
