@@ -14,7 +14,7 @@ namespace CalcoloInflazione.Tests
     {
         static readonly Dictionary<char, string> Operations = new Dictionary<char, string>
         {
-            ['.'] = "dot", ['+'] = "add", ['-'] = "sub", ['*'] = "mul", ['/'] = "div", ['='] = "equ"
+            ['.'] = "dot", ['+'] = "add", ['-'] = "sub", ['*'] = "mul", ['/'] = "div", ['='] = "equ", ['C'] = "c"
         };
 
         static void Launch()
@@ -28,7 +28,7 @@ namespace CalcoloInflazione.Tests
             Assert.True(Instrumentation.Tap(id), id);
         }
 
-        // Tasti della calcolatrice: cifre e . + - * / =
+        // Tasti della calcolatrice: cifre e . + - * / = C
         static void Keys(string keys)
         {
             foreach (char key in keys)
@@ -63,6 +63,11 @@ namespace CalcoloInflazione.Tests
                 Assert.Equal((DateTime.Now.Year + 19).ToString(), spinner.GetItemAtPosition(19));
             }
             Assert.False(Instrumentation.Back());
+
+            // Riaperta nello stesso processo, il thread è già in en-US: gli importi restano in euro
+            Instrumentation.Launch(typeof(CalcoloInflazioneActivity).Assembly);
+            Calculate();
+            Assert.Equal("1.218,99 €", Text("txt_importoFinale"));
         }
 
         [Fact]
@@ -79,13 +84,15 @@ namespace CalcoloInflazione.Tests
         }
 
         [Fact]
-        public void Calculate_LeavesFutureValueEmpty_ForEmptyRateOrEndYearBeforeStart()
+        public void Calculate_LeavesResultsEmpty_ForEmptyRateOrEndYearBeforeStart()
         {
             Launch();
             Calculate();
 
             Tap("c_ImageButton");
             Assert.Equal("", Text("txt_importoFinale"));
+            Assert.Equal("", Text("txt_differenza"));
+            Assert.Equal("", Text("txt_inflazioneTotale"));
 
             Keys("2");
             Assert.Equal("1.218,99 €", Text("txt_importoFinale"));
@@ -119,6 +126,8 @@ namespace CalcoloInflazione.Tests
         [InlineData("2*3*4=", "24")]
         [InlineData("24/2/3=", "4")]
         [InlineData("1.5*2=", "3.0")]
+        [InlineData(".+2=", "2")]
+        [InlineData("3-5=C+2=", "2")]
         public void Keypad_Operations(string keys, string result)
         {
             Launch();

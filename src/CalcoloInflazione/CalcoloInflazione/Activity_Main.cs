@@ -61,7 +61,7 @@ namespace CalcoloInflazione
         EventHandler _CLSClick = null;
         ImageButton num1, num2, num3, num4, num5, num6, num7, num8, num9, num0;
         ImageButton equ, clr, dot, div, mul, add, sub, Down, C, CLS;
-        CultureInfo currentCulture;
+        static CultureInfo currentCulture;
         #endregion // Properties
 
         #region Events
@@ -71,7 +71,8 @@ namespace CalcoloInflazione
             base.OnCreate(savedInstanceState);
 
             //Fisso la culture a 'en' per le conversioni da stringa a decimal
-            currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            //(quella del telefono la prendo una volta: se l'activity viene ricreata il thread è già in 'en')
+            currentCulture = currentCulture ?? System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
             SetContentView(Resource.Layout.Activity_Main);
@@ -298,6 +299,8 @@ namespace CalcoloInflazione
             if (importoInizialeD == 0 || percentualeD == 0 || annoIniziale == 0 || annoFinale == 0 || annoFinale < annoIniziale)
             {
                 txt_importoFinale.Text = "";
+                txt_differenza.Text = "";
+                txt_inflazioneTotale.Text = "";
                 return;
             }
 
@@ -467,7 +470,7 @@ namespace CalcoloInflazione
             _dotClick = (s, e) =>
             {
                 if (!txt_Current.Text.Contains("."))
-                    txt_Current.Text += ".";
+                    txt_Current.Text += (txt_Current.Text == "" ? "0." : ".");
             };
             dot.Click += _dotClick;
             //DIV
@@ -551,7 +554,7 @@ namespace CalcoloInflazione
             {
                 if (txt_Current.Text != "")
                 {
-                    txt_Current.Text = txt_Current.Text.Substring(0, txt_Current.Text.Length - 1);
+                    txt_Current.Text = txt_Current.Text.Substring(0, txt_Current.Text.Length - 1).TrimEnd('-');
                 }
             };
             C.Click += _CClick;
