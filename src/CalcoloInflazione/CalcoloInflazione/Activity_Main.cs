@@ -19,7 +19,7 @@ namespace CalcoloInflazione
     {
         #region Properties
         //Campi di input
-        EditText txt_amountInitial;
+        EditText txt_initialAmount;
         Spinner spn_annoIniziale;
         Spinner spn_annoFinale;
         EditText txt_inflazionePercentuale;
@@ -102,7 +102,7 @@ namespace CalcoloInflazione
         void InitForm()
         {
 
-            txt_amountInitial = FindViewById<EditText>(Resource.Id.txt_initialAmount);
+            txt_initialAmount = FindViewById<EditText>(Resource.Id.txt_initialAmount);
             spn_annoIniziale = FindViewById<Spinner>(Resource.Id.spn_annoIniziale);
             spn_annoFinale = FindViewById<Spinner>(Resource.Id.spn_annoFinale);
             txt_inflazionePercentuale = FindViewById<EditText>(Resource.Id.txt_inflazionePercentuale);
@@ -114,11 +114,11 @@ namespace CalcoloInflazione
 
             //Eventi textbox e spinner
             //AMMONTARE INIZIALE//
-            txt_amountInitial.TextChanged += AmountInitial_TextChanged;
-            txt_amountInitial.InputType = InputTypes.Null;
-            txt_amountInitial.FocusChange -= Txt_amountInitial_FocusChange;
-            txt_amountInitial.FocusChange += Txt_amountInitial_FocusChange;
-            txt_amountInitial.Click += delegate { calcLayout.Visibility = ViewStates.Visible; };
+            txt_initialAmount.TextChanged += InitialAmount_TextChanged;
+            txt_initialAmount.InputType = InputTypes.Null;
+            txt_initialAmount.FocusChange -= Txt_initialAmount_FocusChange;
+            txt_initialAmount.FocusChange += Txt_initialAmount_FocusChange;
+            txt_initialAmount.Click += delegate { calcLayout.Visibility = ViewStates.Visible; };
             //PERCENTUALE INFLAZIONE
             txt_inflazionePercentuale.TextChanged += txt_inflazionePercentuale_TextChanged;
             txt_inflazionePercentuale.InputType = InputTypes.Null;
@@ -200,15 +200,15 @@ namespace CalcoloInflazione
 
 
         }
-        private void Txt_amountInitial_FocusChange(object sender, View.FocusChangeEventArgs e)
+        private void Txt_initialAmount_FocusChange(object sender, View.FocusChangeEventArgs e)
         {
-            if (txt_amountInitial.HasFocus)
+            if (txt_initialAmount.HasFocus)
             {
 
                 InputMethodManager inputMethodManager = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                inputMethodManager.HideSoftInputFromWindow(txt_amountInitial.WindowToken, 0);
+                inputMethodManager.HideSoftInputFromWindow(txt_initialAmount.WindowToken, 0);
 
-                InizializzaCalcolatrice(txt_amountInitial);
+                InizializzaCalcolatrice(txt_initialAmount);
             }
             else
             {
@@ -251,7 +251,7 @@ namespace CalcoloInflazione
             Calculate();
 
         }
-        private void AmountInitial_TextChanged(object sender, Android.Text.TextChangedEventArgs e)
+        private void InitialAmount_TextChanged(object sender, Android.Text.TextChangedEventArgs e)
         {
             Calculate();
         }
@@ -290,7 +290,7 @@ namespace CalcoloInflazione
         {
 
             double importoInizialeD;
-            if (!double.TryParse(txt_amountInitial.Text, out importoInizialeD))
+            if (!double.TryParse(txt_initialAmount.Text, out importoInizialeD))
                 importoInizialeD = 0;
             double percentualeD;
             if (!double.TryParse(txt_inflazionePercentuale.Text, out percentualeD))
@@ -561,7 +561,7 @@ namespace CalcoloInflazione
             //CLS
             _CLSClick = (s, e) =>
             {
-                txt_amountInitial.Text = "";
+                txt_initialAmount.Text = "";
                 txt_inflazionePercentuale.Text = "";
             };
             CLS.Click += _CLSClick;
