@@ -258,11 +258,11 @@ namespace CalcoloInflazione
         private void Spn_annoFinale_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
             Spinner sp = sender as Spinner;
-            string x = sp.GetItemAtPosition(e.Position).ToString();
+            string anno = sp.GetItemAtPosition(e.Position).ToString();
 
-            if (!string.IsNullOrEmpty(x))
+            if (!string.IsNullOrEmpty(anno))
             {
-                annoFinale = Convert.ToInt32(x);
+                annoFinale = Convert.ToInt32(anno);
             }
             else
             {
@@ -275,10 +275,10 @@ namespace CalcoloInflazione
         private void Spn_annoIniziale_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
             Spinner sp = sender as Spinner;
-            string x = sp.GetItemAtPosition(e.Position).ToString();
+            string anno = sp.GetItemAtPosition(e.Position).ToString();
 
-            if (!string.IsNullOrEmpty(x))
-                annoIniziale = Convert.ToInt32(x);
+            if (!string.IsNullOrEmpty(anno))
+                annoIniziale = Convert.ToInt32(anno);
             else
                 annoIniziale = 0;
 
