@@ -33,7 +33,7 @@ namespace CalcoloInflazione
         //Layout calcolatrice custom
         LinearLayout calcLayout;
 
-        //Variabili funzionamento join calcolatrice
+        //Variabili funzionamento calcolatrice
         decimal resultValue;
         string operationPerformed = "";
         bool isOperationPerformed = false;
@@ -84,7 +84,7 @@ namespace CalcoloInflazione
             LoadAds();
         }
 
-        //Gstoico on focus per input fields
+        //Gestisco on focus per input fields
         public void hideKeyboardForEditText(int editTextID)
         {
             try
